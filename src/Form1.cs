@@ -419,7 +419,12 @@ namespace CheckFastaQualFiles
                 }
                 else
                 {
-                    // Qual text is upper-cased like fasta text, which leaves digits unchanged.
+                    // Qual text is upper-cased like fasta text, which leaves digits unchanged. The
+                    // lines of one record are joined by the separator that _sep splits on.
+                    if (secondlinesb.Length > 0)
+                    {
+                        secondlinesb.Append(_sep[0]);
+                    }
                     secondlinesb.Append(readline.ToUpper());
                 }
             }
