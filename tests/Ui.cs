@@ -22,9 +22,7 @@ namespace CheckFastaQualFiles.Tests
         /// One UI thread serves every test: Mono's WindowsFormsSynchronizationContext posts to the
         /// first thread that made a control, and a BackgroundWorker completes through it.
         /// </summary>
-        private static readonly Thread UiThread = StartUiThread();
-
-        private static Thread StartUiThread()
+        static Ui()
         {
             var thread = new Thread(() =>
             {
@@ -35,7 +33,6 @@ namespace CheckFastaQualFiles.Tests
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            return thread;
         }
 
         /// <summary>
