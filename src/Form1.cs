@@ -98,6 +98,11 @@ namespace CheckFastaQualFiles
         {
             // BtnRunClick disabled the button, so it is enabled again once the worker ends.
             btn_run.Enabled = true;
+            // An exception in the worker ends the run early, so it is shown instead of a "Complete".
+            if (e.Error != null)
+            {
+                MessageBox.Show("The run stopped before it was complete:" + Environment.NewLine + e.Error.Message);
+            }
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
@@ -155,10 +160,10 @@ namespace CheckFastaQualFiles
         // THIS IS THE MAIN FUNCTION
         private void ChekTheFastaAndQualFilesChosenByTheUser(object sender, DoWorkEventArgs e)
         {
-            // Runs on the worker thread. Each early return ends the run before any file is read or
-            // written.
-            _fastaFileName = txt_browsefasta.Text;
-            _qualFileName = txt_browsequal.Text;
+            // Runs on the worker thread, so the boxes are read on the UI thread through Invoke. Each
+            // early return ends the run before any file is read or written.
+            _fastaFileName = (string)Invoke(new Func<string>(() => txt_browsefasta.Text));
+            _qualFileName = (string)Invoke(new Func<string>(() => txt_browsequal.Text));
             if (string.IsNullOrEmpty(_fastaFileName))
             {
                 MessageBox.Show("Please Enter a fasta file.");
@@ -166,7 +171,7 @@ namespace CheckFastaQualFiles
             }
             if (!File.Exists(_fastaFileName))
             {
-                MessageBox.Show(_fastaFileName, " does NOT exist");
+                MessageBox.Show(_fastaFileName + " does NOT exist");
                 return;
             }
             if (string.IsNullOrEmpty(_qualFileName))
@@ -176,7 +181,7 @@ namespace CheckFastaQualFiles
             }
             if (!File.Exists(_qualFileName))
             {
-                MessageBox.Show(_qualFileName, " does NOT exist");
+                MessageBox.Show(_qualFileName + " does NOT exist");
                 return;
             }
             //**************************************************
@@ -270,8 +275,9 @@ namespace CheckFastaQualFiles
                     TextBox Textbox = textBoxMessagesBinningProgressBar;
                     SetAnyText(Textbox, formatNumber(_numberOfSeqsALreadyProcessed)
                                                 + " sequences already processed - " + value + "% of " + strTotal);
-                    // Updates come at most every two seconds.
-                    Thread.Sleep(2000);
+                    // A short pause between updates, so the window and the worker's Invoke calls
+                    // are served promptly.
+                    Thread.Sleep(100);
                 }
                 // Invoke calls from the worker need the UI thread to pump messages; this loop
                 // holds that thread, so DoEvents lets them run.
@@ -332,7 +338,7 @@ namespace CheckFastaQualFiles
             long totalsequencecount = 0;
             _dictionaryWithLinesFromFastaFile.Clear();
             _dictionaryWithDuplicatedFastaHeadersToBeRemoved.Clear();
-            var reader = new StreamReader(fileName);
+            using var reader = new StreamReader(fileName);
             string readline;
             string firstline = "";
             var secondlinesb = new StringBuilder();
@@ -388,18 +394,18 @@ namespace CheckFastaQualFiles
             _numberOfFastaSequencesWnoQualSequencesWrittenToOutputFastaFile = 0;
             long totallinecount = 0;
             long totalsequencecount = 0;
-            var reader = new StreamReader(qualFileName);
+            using var reader = new StreamReader(qualFileName);
             // Output names append ".out" to the input path, so an existing file of that name is
             // overwritten.
             _outputFastaFileName = fastaFileName + OUT;
             _outputQualFileName = qualFileName + OUT;
-            var fastaoutputfilesw = new StreamWriter(_outputFastaFileName);
-            var qualoutputfilesw = new StreamWriter(_outputQualFileName);
+            using var fastaoutputfilesw = new StreamWriter(_outputFastaFileName);
+            using var qualoutputfilesw = new StreamWriter(_outputQualFileName);
             // Example: "reads.fasta" gives "reads.fasta_REMOVED_LINES_FROM.fasta".
             _removedLinesFromFastaFileName = fastaFileName + "_REMOVED_LINES_FROM" + FASTA;
             _removedLinesFromQualFileName = qualFileName + "_REMOVED_LINES_FROM" + QUAL;
-            var fastaoutputfilesw2 = new StreamWriter(_removedLinesFromFastaFileName);
-            var qualoutputfilesw2 = new StreamWriter(_removedLinesFromQualFileName);
+            using var fastaoutputfilesw2 = new StreamWriter(_removedLinesFromFastaFileName);
+            using var qualoutputfilesw2 = new StreamWriter(_removedLinesFromQualFileName);
             //************************
             string readline;
             string firstline = "";
@@ -450,9 +456,8 @@ namespace CheckFastaQualFiles
                     }
                 }
                 var tempNumber = _dictionaryWithLinesFromFastaFile.Count;
-                // The append happens only when fewer entries remain than fasta headers were
-                // counted.
-                if (tempNumber < _numberOfSequencesInFastaFile)
+                // What is left are the fasta records that no qual record paired.
+                if (tempNumber > 0)
                 {
                     foreach (var headerinfasta in _dictionaryWithLinesFromFastaFile.Keys)
                     {

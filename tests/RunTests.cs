@@ -96,6 +96,21 @@ namespace CheckFastaQualFiles.Tests
         }
 
         [Fact]
+        public void LockedInputEndsTheRunWithItsErrorInsteadOfComplete()
+        {
+            File.WriteAllText(_fasta, ">a\nACGT\n");
+            File.WriteAllText(_qual, ">a\n10 20 30 40\n");
+            using (new FileStream(_fasta, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Run(_fasta, _qual);
+            }
+
+            Assert.Single(_messages);
+            Assert.StartsWith("The run stopped before it was complete:" + Environment.NewLine, _messages[0]);
+            Assert.True(_runEnabledAfterwards);
+        }
+
+        [Fact]
         public void EmptyFastaBoxEndsTheRunWithItsMessage()
         {
             File.WriteAllText(_qual, ">a\n10\n");
