@@ -124,7 +124,7 @@ namespace CheckFastaQualFiles
             txt_browsefasta.Text = fastDialog.FileName;
             // Keeps everything up to the last backslash. Example: "C:\data\a.fasta" gives
             // "C:\data\".
-            var split = fastDialog.FileName.Split(Convert.ToChar("\\"));
+            var split = fastDialog.FileName.Split('\\');
             var directory = "";
             for (var i = 0; i < split.Length - 1; i++)
             {
@@ -148,7 +148,7 @@ namespace CheckFastaQualFiles
                 return;
             }
             txt_browsequal.Text = qualDialog.FileName;
-            var split = qualDialog.FileName.Split(Convert.ToChar("\\"));
+            var split = qualDialog.FileName.Split('\\');
             var directory = "";
             for (var i = 0; i < split.Length - 1; i++)
             {
@@ -193,7 +193,7 @@ namespace CheckFastaQualFiles
             AppendTextToAnyTextBox(textBoxBinFastaAndQual, "Counting number of sequences in " + _qualFileName);
             _numberOfSequencesInQualFile = GetNumberOfSequencesToProcess(_qualFileName);
             AppendTextToAnyTextBox(textBoxBinFastaAndQual, _qualFileName + " contains " + formatNumber(_numberOfSequencesInQualFile) + " sequences");
-            _numberOfSequencesToProcessFromBothFastaAndQualInputFiles = _numberOfSequencesInFastaFile + _numberOfSequencesInQualFile; ;
+            _numberOfSequencesToProcessFromBothFastaAndQualInputFiles = _numberOfSequencesInFastaFile + _numberOfSequencesInQualFile;
 
             //***********************
 
@@ -263,7 +263,7 @@ namespace CheckFastaQualFiles
                     if (_numberOfSequencesToProcessFromBothFastaAndQualInputFiles != 0)
                     {
                         value =
-                            (int)(((double)_numberOfSeqsALreadyProcessed / (double)_numberOfSequencesToProcessFromBothFastaAndQualInputFiles) * 100);
+                            (int)(((double)_numberOfSeqsALreadyProcessed / _numberOfSequencesToProcessFromBothFastaAndQualInputFiles) * 100);
 
                     }
                     else
@@ -272,8 +272,7 @@ namespace CheckFastaQualFiles
                     }
                     SetAnyProgressBar(progressBarBinningOfFastaQualFiles, value);
                     string strTotal = formatNumber(_numberOfSequencesToProcessFromBothFastaAndQualInputFiles);
-                    TextBox Textbox = textBoxMessagesBinningProgressBar;
-                    SetAnyText(Textbox, formatNumber(_numberOfSeqsALreadyProcessed)
+                    SetAnyText(textBoxMessagesBinningProgressBar, formatNumber(_numberOfSeqsALreadyProcessed)
                                                 + " sequences already processed - " + value + "% of " + strTotal);
                     // A short pause between updates, so the window and the worker's Invoke calls
                     // are served promptly.
@@ -404,8 +403,8 @@ namespace CheckFastaQualFiles
             // Example: "reads.fasta" gives "reads.fasta_REMOVED_LINES_FROM.fasta".
             _removedLinesFromFastaFileName = fastaFileName + "_REMOVED_LINES_FROM" + FASTA;
             _removedLinesFromQualFileName = qualFileName + "_REMOVED_LINES_FROM" + QUAL;
-            using var fastaoutputfilesw2 = new StreamWriter(_removedLinesFromFastaFileName);
-            using var qualoutputfilesw2 = new StreamWriter(_removedLinesFromQualFileName);
+            using var removedlinesfromfastafilesw = new StreamWriter(_removedLinesFromFastaFileName);
+            using var removedlinesfromqualfilesw = new StreamWriter(_removedLinesFromQualFileName);
             //************************
             string readline;
             string firstline = "";
@@ -419,7 +418,7 @@ namespace CheckFastaQualFiles
                     //process the sequence we just finished parsing
                     totalsequencecount++;
                     ProcessAqualRead(firstline, secondlinesb, fastaoutputfilesw,
-                                     qualoutputfilesw, fastaoutputfilesw2, qualoutputfilesw2);
+                                     qualoutputfilesw, removedlinesfromfastafilesw, removedlinesfromqualfilesw);
                     firstline = readline;
                     secondlinesb.Clear();
                 }
@@ -437,27 +436,26 @@ namespace CheckFastaQualFiles
             reader.Close();
             //process the last bit because there is no new entry.
             ProcessAqualRead(firstline, secondlinesb, fastaoutputfilesw, qualoutputfilesw,
-                                     fastaoutputfilesw2, qualoutputfilesw2);
+                                     removedlinesfromfastafilesw, removedlinesfromqualfilesw);
             // The fasta output stays open so unmatched fasta records can be appended after the
             // paired ones.
             qualoutputfilesw.Close();
-            fastaoutputfilesw2.Close();
-            qualoutputfilesw2.Close();
+            removedlinesfromfastafilesw.Close();
+            removedlinesfromqualfilesw.Close();
             if (cb_outputFastaSequencesWnoQualSequence.Checked)
             {
                 // Headers with a negative count had their first copy paired. They are dropped here
                 // so they are not appended as unmatched.
-                foreach (var time in _dictionaryWithDuplicatedFastaHeadersToBeRemoved.Keys)
+                foreach (var duplicatedHeader in _dictionaryWithDuplicatedFastaHeadersToBeRemoved.Keys)
                 {
-                    var times = _dictionaryWithDuplicatedFastaHeadersToBeRemoved[time];
+                    var times = _dictionaryWithDuplicatedFastaHeadersToBeRemoved[duplicatedHeader];
                     if (times < 0) // that is this is a clone that was removed and thus should be removed before I do the next step
                     {
-                        _dictionaryWithLinesFromFastaFile.Remove(time);
+                        _dictionaryWithLinesFromFastaFile.Remove(duplicatedHeader);
                     }
                 }
-                var tempNumber = _dictionaryWithLinesFromFastaFile.Count;
                 // What is left are the fasta records that no qual record paired.
-                if (tempNumber > 0)
+                if (_dictionaryWithLinesFromFastaFile.Count > 0)
                 {
                     foreach (var headerinfasta in _dictionaryWithLinesFromFastaFile.Keys)
                     {
