@@ -31,8 +31,7 @@ namespace CheckFastaQualFiles
                     }
                     else
                     {
-                        var newTime = _dictionaryWithDuplicatedFastaHeadersToBeRemoved[header];
-                        _dictionaryWithDuplicatedFastaHeadersToBeRemoved[header] = newTime + 1;
+                        _dictionaryWithDuplicatedFastaHeadersToBeRemoved[header]++;
                     }
                 }
                 // Duplicates count too, so this matches the header count from the counting pass.
@@ -94,12 +93,12 @@ namespace CheckFastaQualFiles
                 }
                 // Counts only space-separated tokens that parse as 0..255. Example: "20 30 X 400"
                 // gives 2.
-                var count1 = CountNumberOfValuesInQualLine(qualValuesInLine);
+                var numberOfQualValues = CountNumberOfValuesInQualLine(qualValuesInLine);
                 // Identical qual and fasta text is also accepted as matching.
-                var lengthsMatch = (count1 == dnaSequenceInLine.Length) || (qualValuesInLine == dnaSequenceInLine);
+                var lengthsMatch = (numberOfQualValues == dnaSequenceInLine.Length) || (qualValuesInLine == dnaSequenceInLine);
                 // An empty qual record against an empty sequence matches on length (0 == 0) but is
                 // still removed.
-                var bothEmpty = (count1 == 0) && (qualValuesInLine == String.Empty);
+                var bothEmpty = (numberOfQualValues == 0) && (qualValuesInLine == String.Empty);
                 if (lengthsMatch && !bothEmpty)
                 {
                     swFastaFile.WriteLine(header + Environment.NewLine + dnaSequenceInLine);
@@ -137,9 +136,7 @@ namespace CheckFastaQualFiles
             {
                 if (File.Exists(fileName))
                 {
-                    var t = new FileInfo(fileName);
-                    var fl = t.Length;
-                    if (fl == 0)
+                    if (new FileInfo(fileName).Length == 0)
                     {
                         File.Delete(fileName);
                     }
@@ -279,9 +276,9 @@ namespace CheckFastaQualFiles
 
         private int CountNumberOfValuesInQualLine(string value)
         {
-            var countNoOfValues = value.Split(_sep, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var qualValueTexts = value.Split(_sep, StringSplitOptions.RemoveEmptyEntries);
             List<byte> values = new List<byte>();
-            foreach (string s in countNoOfValues)
+            foreach (string s in qualValueTexts)
             {
                 byte result;
                 if (Byte.TryParse(s, out result))
@@ -289,9 +286,7 @@ namespace CheckFastaQualFiles
                     values.Add(result);
                 }
             }
-            var count = values.Count();
-
-            return count;
+            return values.Count;
         }
         private void ComputeMisMatches()
         {
